@@ -10,7 +10,7 @@ public class Loader: MonoBehaviour
 		// The menu loads 0.3 s later, after the rest of Start.
 		Invoke ("loadMenuLevel", 0.3f);
 		// This setting is global, so it persists across scenes.
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		if (GameObject.Find ("GoogleMobileAds") != null) {
 			GameObject.Find ("GoogleMobileAds").GetComponent<GoogleMobileAdsDemoScript> ().ShowInterstitial ();
 		}
