@@ -48,8 +48,7 @@ public class GUIManager: MonoBehaviour
 	{
 		// Popping the root empties the stack, and the following Peek throws
 		// InvalidOperationException.
-		GameObject currGO = navPanel.Pop ();  
-		currGO.SetActive (false);       
+		navPanel.Pop ().SetActive (false);
 		showCurrentPanel ();
 
 	}
@@ -57,15 +56,13 @@ public class GUIManager: MonoBehaviour
 	public void hideCurrentPanel ()
 	{
 
-		GameObject currGO = navPanel.Peek ();  
-		currGO.SetActive (false);
+		navPanel.Peek ().SetActive (false);
 
 	}
 
 	public void showCurrentPanel ()
 	{
-		GameObject currGO = navPanel.Peek ();  
-		currGO.SetActive (true);
+		navPanel.Peek ().SetActive (true);
 	}
 
 
