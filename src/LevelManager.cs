@@ -36,9 +36,9 @@ public class LevelManager: MonoBehaviour
 		int i = 0;
 		foreach (GameObject btnLevel in btnLevels) {
 			if (PlayerPrefs.GetInt ("isLevelCleared" + i) == 1) {
-				btnLevel.transform.FindChild ("LockIcon").GetComponent<UnityEngine.UI.Image> ().enabled = false;
+				btnLevel.transform.FindChild ("LockIcon").GetComponent<Image> ().enabled = false;
 			} else {
-				btnLevel.transform.FindChild ("LockIcon").GetComponent<UnityEngine.UI.Image> ().enabled = true;
+				btnLevel.transform.FindChild ("LockIcon").GetComponent<Image> ().enabled = true;
 			}
 			i++;
 		}
