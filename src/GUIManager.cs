@@ -34,9 +34,9 @@ public class GUIManager: MonoBehaviour
 	public void updateCoinsLabel ()
 	{
 		// A missing key reads as 0.
-		int i = PlayerPrefs.GetInt ("totalCoins");
+		int coins = PlayerPrefs.GetInt ("totalCoins");
 		foreach (Text lblCoin in lblCoins) {
-			lblCoin.text = i.ToString ();
+			lblCoin.text = coins.ToString ();
 		}
 	}
 

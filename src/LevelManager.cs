@@ -20,11 +20,11 @@ public class LevelManager: MonoBehaviour
 	{
 		// For example, "BtnLevel3" gives "3": it opens when isLevelCleared2 is 1 and loads
 		// city_tokyo3.
-		string name = levelButtonName.Replace ("BtnLevel", string.Empty);
-		int i = int.Parse (name);
+		string levelNumber = levelButtonName.Replace ("BtnLevel", string.Empty);
+		int i = int.Parse (levelNumber);
 		i--;
 		if (PlayerPrefs.GetInt ("isLevelCleared" + i) == 1) {
-			Application.LoadLevel ("city_tokyo" + name);
+			Application.LoadLevel ("city_tokyo" + levelNumber);
 		}
 
 	}
