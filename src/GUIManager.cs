@@ -5,8 +5,7 @@ using UnityEngine.UI;
 
 public class GUIManager: MonoBehaviour
 {
-	public GameObject[]
-		panels;
+	public GameObject[] panels;
 
 	public Text[] lblCoins;
 
